@@ -1,0 +1,308 @@
+using Furion.HttpRemote;
+using RenneVik.Wechat.WeDrive.Request;
+using RenneVik.Wechat.WeDrive.Response;
+using RenneVik.Wechat.Response;
+
+namespace RenneVik.Wechat.Client.Api;
+
+/// <summary>
+/// 微信企业文档API接口
+/// </summary>
+[BaseAddress("https://qyapi.weixin.qq.com")]
+[HttpClientName("WechatWorkApi")]
+public interface IWeDriveApi : IHttpDeclarative
+{
+    #region 空间管理
+
+    /// <summary>
+    /// 创建空间
+    /// </summary>
+    /// <param name="request">创建空间请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/space_create")]
+    Task<CreateSpaceResponse> CreateSpaceAsync(
+        WeDrive.Request.CreateSpaceRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 修改空间属性
+    /// </summary>
+    /// <param name="request">修改空间属性请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/space_rename")]
+    Task<DefaultResponse> RenameSpaceAsync(
+        WeDrive.Request.RenameSpaceRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 解散空间
+    /// </summary>
+    /// <param name="request">解散空间请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/space_dismiss")]
+    Task<DefaultResponse> DismissSpaceAsync(
+        WeDrive.Request.DismissSpaceRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 获取空间详情
+    /// </summary>
+    /// <param name="request">获取空间详情请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/space_info")]
+    Task<SpaceInfoResponse> GetSpaceInfoAsync(
+        WeDrive.Request.SpaceInfoRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 增加邀请成员权限
+    /// </summary>
+    /// <param name="request">增加邀请成员权限请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/space_acl_add")]
+    Task<DefaultResponse> AddSpaceAclAsync(
+        WeDrive.Request.AddSpaceAclRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 移除邀请成员权限
+    /// </summary>
+    /// <param name="request">移除邀请成员权限请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/space_acl_del")]
+    Task<DefaultResponse> DeleteSpaceAclAsync(
+        WeDrive.Request.DeleteSpaceAclRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 设置空间安全设置
+    /// </summary>
+    /// <param name="request">设置空间安全设置请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/space_setting")]
+    Task<DefaultResponse> SettingSpaceAsync(
+        WeDrive.Request.SettingSpaceRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 获取空间分享信息
+    /// </summary>
+    /// <param name="request">获取空间分享信息请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/space_share")]
+    Task<ShareSpaceResponse> ShareSpaceAsync(
+        WeDrive.Request.ShareSpaceRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 获取空间信息（新）
+    /// </summary>
+    /// <param name="request">获取空间信息（新）请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/new_space_info")]
+    Task<SpaceFullInfoResponse> GetSpaceFullInfoAsync(
+        WeDrive.Request.SpaceInfoRequest request,
+        CancellationToken cancellationToken = default);
+
+    #endregion 空间管理
+
+    #region 文件管理
+
+    /// <summary>
+    /// 获取文件列表
+    /// </summary>
+    /// <param name="request">获取文件列表请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/file_list")]
+    Task<FileListResponse> GetFileListAsync(
+        WeDrive.Request.FileListRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 上传文件
+    /// </summary>
+    /// <param name="request">上传文件请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/file_upload")]
+    Task<UploadFileResponse> UploadFileAsync(
+        WeDrive.Request.UploadFileRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 上传文件初始化（分块上传）
+    /// </summary>
+    /// <param name="request">上传文件初始化请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/file_upload_init")]
+    Task<UploadFileInitResponse> UploadFileInitAsync(
+        WeDrive.Request.UploadFileInitRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 分块上传文件
+    /// </summary>
+    /// <param name="request">分块上传文件请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/file_upload_part")]
+    Task<DefaultResponse> UploadFilePartAsync(
+        WeDrive.Request.UploadFilePartRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 分块上传文件完成
+    /// </summary>
+    /// <param name="request">分块上传文件完成请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/file_upload_finish")]
+    Task<UploadFileResponse> UploadFileFinishAsync(
+        WeDrive.Request.UploadFileFinishRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 下载文件
+    /// </summary>
+    /// <param name="request">下载文件请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/file_download")]
+    Task<DownloadFileResponse> DownloadFileAsync(
+        WeDrive.Request.DownloadFileRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 创建文件
+    /// </summary>
+    /// <param name="request">创建文件请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/file_create")]
+    Task<CreateFileResponse> CreateFileAsync(
+        WeDrive.Request.CreateFileRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 文件改名
+    /// </summary>
+    /// <param name="request">文件改名请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/file_rename")]
+    Task<RenameFileResponse> RenameFileAsync(
+        WeDrive.Request.RenameFileRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 转移文件
+    /// </summary>
+    /// <param name="request">转移文件请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/file_move")]
+    Task<MoveFileResponse> MoveFileAsync(
+        WeDrive.Request.MoveFileRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 删除文件
+    /// </summary>
+    /// <param name="request">删除文件请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/file_delete")]
+    Task<DefaultResponse> DeleteFileAsync(
+        WeDrive.Request.DeleteFileRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 获取文件详情
+    /// </summary>
+    /// <param name="request">获取文件详情请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/file_info")]
+    Task<FileInfoResponse> GetFileInfoAsync(
+        WeDrive.Request.FileInfoRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 增加文件权限
+    /// </summary>
+    /// <param name="request">增加文件权限请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/file_acl_add")]
+    Task<DefaultResponse> AddFileAclAsync(
+        WeDrive.Request.AddFileAclRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 移除文件权限
+    /// </summary>
+    /// <param name="request">移除文件权限请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/file_acl_del")]
+    Task<DefaultResponse> DeleteFileAclAsync(
+        WeDrive.Request.DeleteFileAclRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 设置文件设置
+    /// </summary>
+    /// <param name="request">设置文件设置请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/file_setting")]
+    Task<DefaultResponse> SettingFileAsync(
+        WeDrive.Request.SettingFileRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 文件分享
+    /// </summary>
+    /// <param name="request">文件分享请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/file_share")]
+    Task<ShareFileResponse> ShareFileAsync(
+        WeDrive.Request.ShareFileRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 获取文件事件锁定状态
+    /// </summary>
+    /// <param name="request">获取文件事件锁定状态请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/get_file_permission")]
+    Task<FilePermissionResponse> GetFilePermissionAsync(
+        WeDrive.Request.FilePermissionRequest request,
+        CancellationToken cancellationToken = default);
+
+    /// <summary>
+    /// 设置文件安全设置
+    /// </summary>
+    /// <param name="request">设置文件安全设置请求参数</param>
+    /// <param name="cancellationToken">取消令牌</param>
+    /// <returns></returns>
+    [Post("/cgi-bin/wedrive/file_secure_setting")]
+    Task<DefaultResponse> SettingFileSecureAsync(
+        WeDrive.Request.SettingFileSecureRequest request,
+        CancellationToken cancellationToken = default);
+
+    #endregion 文件管理
+}
