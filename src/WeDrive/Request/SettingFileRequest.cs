@@ -1,0 +1,17 @@
+namespace RenneVik.Wechat.WeDrive.Request;
+
+/// <summary>文件分享设置请求。</summary>
+public class SettingFileRequest
+{
+    /// <summary>文件ID。</summary>
+    [JsonPropertyName("fileid")]
+    public string FileId { get; set; } = "";
+
+    /// <summary>分享范围：1 指定成员，2 企业内，3 企业外。</summary>
+    [JsonPropertyName("auth_scope")]
+    public int AuthScope { get; set; }
+
+    /// <summary>权限。</summary>
+    [JsonPropertyName("auth")]
+    public int? Auth { get; set; }
+}

@@ -1,0 +1,12 @@
+/*
+ * Furion stand-in: the named HttpClient that a method, or every method of an interface, uses.
+ */
+namespace Furion.HttpRemote;
+
+/// <summary>命名 HTTP 客户端。</summary>
+[AttributeUsage(AttributeTargets.Method | AttributeTargets.Interface)]
+public class HttpClientNameAttribute(string name) : Attribute
+{
+    /// <summary>客户端名称。</summary>
+    public string Name { get; } = name;
+}
