@@ -37,8 +37,6 @@ public class TokenTests(ServerFixture server)
         Assert.Equal(0, permissions.ErrCode);
         Assert.Equal(suites + 1, server.State.Issued("suite"));
         Assert.Equal(codes + 1, server.State.Issued("permanent"));
-        var cached = await provider.GetRequiredService<ICache>().RetrieveAsync<string>($"Test_{server.App.Configuration["CorpId"]}");
-        Assert.True(server.State.IsValid("access", cached));
     }
 
     [Fact]

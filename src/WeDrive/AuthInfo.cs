@@ -3,7 +3,7 @@ namespace RenneVik.Wechat.WeDrive;
 /// <summary>成员权限。</summary>
 public class AuthInfo
 {
-    /// <summary>成员类型：1 成员，2 部门。</summary>
+    /// <summary>类型：1 成员，2 部门。</summary>
     [JsonPropertyName("type")]
     public int Type { get; set; }
 

@@ -3,7 +3,7 @@ namespace RenneVik.Wechat.WeDrive;
 /// <summary>分享范围。</summary>
 public class ShareRange
 {
-    /// <summary>是否允许企业内分享。</summary>
+    /// <summary>企业内可分享。</summary>
     [JsonPropertyName("enable_corp_internal")]
     public bool EnableCorpInternal { get; set; }
 
@@ -11,7 +11,7 @@ public class ShareRange
     [JsonPropertyName("corp_internal_auth")]
     public int CorpInternalAuth { get; set; }
 
-    /// <summary>是否允许企业外分享。</summary>
+    /// <summary>企业外可分享。</summary>
     [JsonPropertyName("enable_corp_external")]
     public bool EnableCorpExternal { get; set; }
 

@@ -11,11 +11,11 @@ public class Watermark
     [JsonPropertyName("margin_type")]
     public int MarginType { get; set; }
 
-    /// <summary>是否显示访问者名称。</summary>
+    /// <summary>显示访问者。</summary>
     [JsonPropertyName("show_visitor_name")]
     public bool ShowVisitorName { get; set; }
 
-    /// <summary>是否显示水印文字。</summary>
+    /// <summary>显示文字。</summary>
     [JsonPropertyName("show_text")]
     public bool ShowText { get; set; }
 }

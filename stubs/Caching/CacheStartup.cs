@@ -1,7 +1,4 @@
-/*
- * Stand-in for the maker's caching package: registers the memory-backed ICache when the
- * Furion stand-in loads the application.
- */
+// Stand-in for the maker's caching package: registers ICache when the Furion stand-in loads it.
 using Furion;
 using Microsoft.Extensions.DependencyInjection;
 

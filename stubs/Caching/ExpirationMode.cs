@@ -1,6 +1,4 @@
-/*
- * Stand-in for the maker's caching package: how an entry's expiry is counted.
- */
+// Stand-in for the maker's caching package: how an entry's expiry is counted.
 namespace RenneVik.Caching;
 
 /// <summary>过期方式。</summary>

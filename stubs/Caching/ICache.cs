@@ -1,6 +1,4 @@
-/*
- * Stand-in for the maker's caching package: the cache that the token providers read and write.
- */
+// Stand-in for the maker's caching package: the cache the token providers use.
 namespace RenneVik.Caching;
 
 /// <summary>缓存接口。</summary>

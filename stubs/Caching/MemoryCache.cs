@@ -1,7 +1,4 @@
-/*
- * Stand-in for the maker's caching package: hands every entry on to IMemoryCache with its
- * relative expiry.
- */
+// Stand-in for the maker's caching package: hands entries on to IMemoryCache.
 using Microsoft.Extensions.Caching.Memory;
 
 namespace RenneVik.Caching;

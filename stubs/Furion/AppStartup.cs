@@ -1,7 +1,4 @@
-/*
- * Furion stand-in: base class of a loaded assembly's startup; AddFurion calls its
- * ConfigureServices(IServiceCollection).
- */
+// Furion stand-in: base of a startup class; AddFurion calls its ConfigureServices.
 namespace Furion;
 
 /// <summary>应用启动类基类。</summary>

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the WeChat Work server, which can't be reached here: a minimal-API program that
- * answers the token and agent calls from what its settings hold of one corp and one suite,
+ * answers the token, agent and WeDrive calls from what its settings hold of one corp and one suite,
  * keeping its state in memory. Each call checks what it is given and answers a non-zero
  * errcode with an errmsg when something is wrong.
  */
@@ -58,6 +58,7 @@ public static class WechatServerApp
             new PermissionsResponse { AppPermissions = config.GetSection("Permissions").Get<List<string>>() ?? [] });
         agent.MapGet("/get_admin_list", () =>
             new AdminListResponse { Admin = config.GetSection("Admins").Get<List<AdminInfo>>() ?? [] });
+        WeDriveEndpoints.Map(Guarded("/cgi-bin/wedrive", "access", "access_token"), app);
 
         return app;
     }

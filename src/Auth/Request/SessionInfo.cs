@@ -3,7 +3,7 @@ namespace RenneVik.Wechat.Auth.Request;
 /// <summary>授权配置。</summary>
 public class SessionInfo
 {
-    /// <summary>允许授权的应用ID列表。</summary>
+    /// <summary>应用ID列表。</summary>
     [JsonPropertyName("appid")]
     public List<int>? AppId { get; set; }
 

@@ -1,5 +1,3 @@
-using RenneVik.Wechat.Response;
-
 namespace RenneVik.Wechat.Auth.Response;
 
 /// <summary>应用管理员列表响应。</summary>

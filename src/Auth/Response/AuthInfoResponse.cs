@@ -1,5 +1,3 @@
-using RenneVik.Wechat.Response;
-
 namespace RenneVik.Wechat.Auth.Response;
 
 /// <summary>企业授权信息响应。</summary>

@@ -1,5 +1,3 @@
-using RenneVik.Wechat.Response;
-
 namespace RenneVik.Wechat.Auth.Response;
 
 /// <summary>CorpId 转换响应。</summary>

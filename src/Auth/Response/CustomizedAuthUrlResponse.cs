@@ -1,5 +1,3 @@
-using RenneVik.Wechat.Response;
-
 namespace RenneVik.Wechat.Auth.Response;
 
 /// <summary>带参授权链接响应。</summary>

@@ -1,5 +1,3 @@
-using RenneVik.Wechat.Response;
-
 namespace RenneVik.Wechat.Auth.Response;
 
 /// <summary>永久授权码响应。</summary>

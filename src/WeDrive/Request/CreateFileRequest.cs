@@ -11,7 +11,7 @@ public class CreateFileRequest
     [JsonPropertyName("fatherid")]
     public string FatherId { get; set; } = "";
 
-    /// <summary>文件类型：1 文件夹，2 文件，3 文档，4 表格。</summary>
+    /// <summary>类型：1 文件夹，2 文件，3 文档，4 表格。</summary>
     [JsonPropertyName("file_type")]
     public int FileType { get; set; }
 

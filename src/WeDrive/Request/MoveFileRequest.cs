@@ -7,7 +7,7 @@ public class MoveFileRequest
     [JsonPropertyName("fatherid")]
     public string FatherId { get; set; } = "";
 
-    /// <summary>是否覆盖同名文件。</summary>
+    /// <summary>覆盖同名文件。</summary>
     [JsonPropertyName("replace")]
     public bool Replace { get; set; }
 

@@ -7,7 +7,7 @@ public class SettingFileRequest
     [JsonPropertyName("fileid")]
     public string FileId { get; set; } = "";
 
-    /// <summary>分享范围：1 指定成员，2 企业内，3 企业外。</summary>
+    /// <summary>范围：1 成员，2 企业内，3 企业外。</summary>
     [JsonPropertyName("auth_scope")]
     public int AuthScope { get; set; }
 

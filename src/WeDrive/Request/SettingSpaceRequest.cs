@@ -7,15 +7,15 @@ public class SettingSpaceRequest
     [JsonPropertyName("spaceid")]
     public string SpaceId { get; set; } = "";
 
-    /// <summary>是否开启水印。</summary>
+    /// <summary>开启水印。</summary>
     [JsonPropertyName("enable_watermark")]
     public bool? EnableWatermark { get; set; }
 
-    /// <summary>是否仅管理员可添加成员。</summary>
+    /// <summary>仅管理员可加成员。</summary>
     [JsonPropertyName("add_member_only_admin")]
     public bool? AddMemberOnlyAdmin { get; set; }
 
-    /// <summary>是否允许分享链接。</summary>
+    /// <summary>允许分享链接。</summary>
     [JsonPropertyName("enable_share_url")]
     public bool? EnableShareUrl { get; set; }
 }

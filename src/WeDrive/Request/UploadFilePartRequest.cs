@@ -7,11 +7,11 @@ public class UploadFilePartRequest
     [JsonPropertyName("upload_key")]
     public string UploadKey { get; set; } = "";
 
-    /// <summary>分块序号，从 1 开始。</summary>
+    /// <summary>分块序号，从 1 起。</summary>
     [JsonPropertyName("index")]
     public int Index { get; set; }
 
-    /// <summary>Base64 编码的文件内容。</summary>
+    /// <summary>Base64 文件内容。</summary>
     [JsonPropertyName("file_base64_content")]
     public string FileBase64Content { get; set; } = "";
 }

@@ -15,7 +15,7 @@ public class UploadFileRequest
     [JsonPropertyName("file_name")]
     public string FileName { get; set; } = "";
 
-    /// <summary>Base64 编码的文件内容。</summary>
+    /// <summary>Base64 文件内容。</summary>
     [JsonPropertyName("file_base64_content")]
     public string FileBase64Content { get; set; } = "";
 }

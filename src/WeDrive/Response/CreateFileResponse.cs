@@ -1,5 +1,3 @@
-using RenneVik.Wechat.Response;
-
 namespace RenneVik.Wechat.WeDrive.Response;
 
 /// <summary>新建文件响应。</summary>

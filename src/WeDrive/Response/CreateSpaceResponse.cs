@@ -1,5 +1,3 @@
-using RenneVik.Wechat.Response;
-
 namespace RenneVik.Wechat.WeDrive.Response;
 
 /// <summary>创建空间响应。</summary>

@@ -1,5 +1,3 @@
-using RenneVik.Wechat.Response;
-
 namespace RenneVik.Wechat.WeDrive.Response;
 
 /// <summary>下载文件响应。</summary>

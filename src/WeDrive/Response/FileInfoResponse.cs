@@ -1,5 +1,3 @@
-using RenneVik.Wechat.Response;
-
 namespace RenneVik.Wechat.WeDrive.Response;
 
 /// <summary>文件信息响应。</summary>

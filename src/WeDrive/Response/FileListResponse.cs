@@ -1,11 +1,9 @@
-using RenneVik.Wechat.Response;
-
 namespace RenneVik.Wechat.WeDrive.Response;
 
 /// <summary>文件列表响应。</summary>
 public class FileListResponse : DefaultResponse
 {
-    /// <summary>是否还有更多。</summary>
+    /// <summary>还有更多。</summary>
     [JsonPropertyName("has_more")]
     public bool HasMore { get; set; }
 

@@ -1,11 +1,9 @@
-using RenneVik.Wechat.Response;
-
 namespace RenneVik.Wechat.WeDrive.Response;
 
 /// <summary>分块上传初始化响应。</summary>
 public class UploadFileInitResponse : DefaultResponse
 {
-    /// <summary>是否命中已有文件。</summary>
+    /// <summary>命中已有文件。</summary>
     [JsonPropertyName("hit_exist")]
     public bool HitExist { get; set; }
 

@@ -1,7 +1,4 @@
-/*
- * Furion stand-in: the base address of an interface's requests, unless the setting
- * HttpRemote:BaseAddress is configured.
- */
+// Furion stand-in: an interface's base address, unless HttpRemote:BaseAddress is set.
 namespace Furion.HttpRemote;
 
 /// <summary>请求基地址。</summary>

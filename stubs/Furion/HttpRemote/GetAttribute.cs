@@ -1,6 +1,4 @@
-/*
- * Furion stand-in: a declarative GET request.
- */
+// Furion stand-in: a declarative GET request.
 namespace Furion.HttpRemote;
 
 /// <summary>GET 请求。</summary>

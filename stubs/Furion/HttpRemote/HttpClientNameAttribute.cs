@@ -1,6 +1,4 @@
-/*
- * Furion stand-in: the named HttpClient that a method, or every method of an interface, uses.
- */
+// Furion stand-in: the named HttpClient of a method, or of every method of an interface.
 namespace Furion.HttpRemote;
 
 /// <summary>命名 HTTP 客户端。</summary>

@@ -1,11 +1,4 @@
-/*
- * Furion stand-in: sends each call of a declarative interface as a real HTTP request. The verb
- * and path come from [Get] or [Post]; the base address from the setting HttpRemote:BaseAddress,
- * else from [BaseAddress]; the HttpClient from [HttpClientName] on the method, else on the
- * interface, else the default client. [Query] parameters and plain string or number parameters
- * go into the query string, the one object parameter is the JSON body, and the JSON answer is
- * read into the task's result type.
- */
+// Furion stand-in: sends each call of a declarative interface as a real HTTP request.
 using System.Net.Http.Json;
 using System.Reflection;
 using System.Text.Json;

@@ -1,6 +1,4 @@
-/*
- * Furion stand-in: the verb and path of a declarative request.
- */
+// Furion stand-in: the verb and path of a declarative request.
 namespace Furion.HttpRemote;
 
 /// <summary>请求方法与路径。</summary>

@@ -1,6 +1,4 @@
-/*
- * Furion stand-in: a declarative POST request.
- */
+// Furion stand-in: a declarative POST request.
 namespace Furion.HttpRemote;
 
 /// <summary>POST 请求。</summary>

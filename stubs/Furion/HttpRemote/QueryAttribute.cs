@@ -1,6 +1,4 @@
-/*
- * Furion stand-in: sends a parameter as a query-string entry under the given name.
- */
+// Furion stand-in: sends a parameter as the query-string entry of the given name.
 namespace Furion.HttpRemote;
 
 /// <summary>查询参数。</summary>

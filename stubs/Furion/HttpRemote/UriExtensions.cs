@@ -1,6 +1,4 @@
-/*
- * Furion stand-in: appends query-string entries to an absolute URI, leaving null values out.
- */
+// Furion stand-in: appends query-string entries to an absolute URI, leaving nulls out.
 using System.Globalization;
 
 namespace Furion.HttpRemote;
