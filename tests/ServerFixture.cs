@@ -3,7 +3,7 @@ using WechatServer;
 
 namespace RenneVik.Wechat.Client.Tests;
 
-/// <summary>The server stand-in on a free 127.0.0.1 port, shared by the tests of the "server" collection.</summary>
+// The server stand-in on a free 127.0.0.1 port, shared by the tests of the "server" collection.
 [CollectionDefinition("server")]
 public sealed class ServerFixture : IAsyncLifetime, ICollectionFixture<ServerFixture>
 {
@@ -13,22 +13,26 @@ public sealed class ServerFixture : IAsyncLifetime, ICollectionFixture<ServerFix
 
     public Task InitializeAsync() => App.StartAsync();
 
-    public async Task DisposeAsync() => await App.DisposeAsync();
+    public async Task DisposeAsync()
+    {
+        _shared?.Dispose();
+        await App.DisposeAsync();
+    }
 
-    /// <summary>The library loaded by the Furion stand-in, pointed at the server, in the given mode.</summary>
+    private ServiceProvider? _shared;
+
+    // The library in internal mode, for the tests that need no cache of their own.
+    public ServiceProvider Shared => _shared ??= Build("Internal");
+
+    // The library loaded by the Furion stand-in, pointed at the server, with its corp and suite.
     public ServiceProvider Build(string mode)
     {
-        return LoadTests.Build(new()
-        {
-            ["HttpRemote:BaseAddress"] = App.Urls.First(),
-            ["WechatWork:Mode"] = mode,
-            ["WechatWork:CorpId"] = App.Configuration["CorpId"],
-            ["WechatWork:CorpSecret"] = App.Configuration["CorpSecret"],
-            ["WechatWork:SuiteId"] = App.Configuration["SuiteId"],
-            ["WechatWork:SuiteSecret"] = App.Configuration["SuiteSecret"],
-            ["WechatWork:SuiteTicket"] = App.Configuration["SuiteTicket"],
-            ["WechatWork:PermanentCode"] = "permanent-code",
-            ["WechatWork:CacheKeyPrefix"] = "Test",
-        });
+        var settings = new[] { "CorpId", "CorpSecret", "SuiteId", "SuiteSecret", "SuiteTicket" }
+            .ToDictionary(key => $"WechatWork:{key}", key => App.Configuration[key]);
+        settings["HttpRemote:BaseAddress"] = App.Urls.First();
+        settings["WechatWork:Mode"] = mode;
+        settings["WechatWork:PermanentCode"] = "permanent-code";
+        settings["WechatWork:CacheKeyPrefix"] = "Test";
+        return LoadTests.Build(settings);
     }
 }

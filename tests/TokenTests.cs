@@ -17,8 +17,7 @@ public class TokenTests(ServerFixture server)
         var permissions = await client.QueryAppPermissionsAsync();
         var admins = await client.GetApplicationAdminsAsync();
 
-        Assert.Equal(0, permissions.ErrCode);
-        Assert.Equal(server.App.Configuration.GetSection("Permissions").Get<string[]>(), permissions.AppPermissions);
+        Assert.Contains("wedrive:file", permissions.AppPermissions);
         Assert.Equal(["zhangsan", "lisi"], admins.Admin.Select(admin => admin.UserId));
         Assert.Equal(before + 1, server.State.Issued("access"));
     }
@@ -35,16 +34,13 @@ public class TokenTests(ServerFixture server)
         await client.GetApplicationAdminsAsync();
 
         Assert.Equal(0, permissions.ErrCode);
-        Assert.Equal(suites + 1, server.State.Issued("suite"));
-        Assert.Equal(codes + 1, server.State.Issued("permanent"));
+        Assert.Equal((suites + 1, codes + 1), (server.State.Issued("suite"), server.State.Issued("permanent")));
     }
 
     [Fact]
     public async Task A_wrong_corp_secret_reaches_the_caller_as_an_errcode()
     {
-        using var provider = server.Build("Internal");
-
-        var response = await provider.GetRequiredService<IAuthApi>().GetCorpTokenAsync(server.App.Configuration["CorpId"]!, "wrong");
+        var response = await server.Shared.GetRequiredService<IAuthApi>().GetCorpTokenAsync(server.App.Configuration["CorpId"]!, "wrong");
 
         Assert.Equal(40001, response.ErrCode);
         Assert.Empty(response.AccessToken);

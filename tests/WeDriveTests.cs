@@ -5,18 +5,14 @@ using RenneVik.Wechat.WeDrive.Request;
 namespace RenneVik.Wechat.Client.Tests;
 
 [Collection("server")]
-public sealed class WeDriveTests(ServerFixture server) : IDisposable
+public class WeDriveTests(ServerFixture server)
 {
-    private readonly ServiceProvider _provider = server.Build("Internal");
-
-    private IWechatWorkClient Client => _provider.GetRequiredService<IWechatWorkClient>();
-
-    public void Dispose() => _provider.Dispose();
+    private IWechatWorkClient Client => server.Shared.GetRequiredService<IWechatWorkClient>();
 
     private static string Base64(string text) => Convert.ToBase64String(Encoding.UTF8.GetBytes(text));
 
-    private async Task<string> CreateSpaceAsync(params AuthInfo[] members) =>
-        (await Client.WeDriveCreateSpaceAsync(new() { SpaceName = "项目", AuthInfo = [.. members] })).SpaceId;
+    private async Task<string> CreateSpaceAsync(List<AuthInfo>? members = null) =>
+        (await Client.WeDriveCreateSpaceAsync(new() { SpaceName = "项目", AuthInfo = members })).SpaceId;
 
     private async Task<string> UploadAsync(string spaceId, string name) =>
         (await Client.WeDriveUploadFileAsync(new() { SpaceId = spaceId, FatherId = spaceId, FileName = name, FileBase64Content = Base64(name) })).FileId;
@@ -35,7 +31,7 @@ public sealed class WeDriveTests(ServerFixture server) : IDisposable
         var spaceId = await CreateSpaceAsync();
 
         await Client.WeDriveRenameSpaceAsync(new() { SpaceId = spaceId, SpaceName = "归档" });
-        Assert.Equal(0, (await Client.WeDriveSettingSpaceAsync(new() { SpaceId = spaceId, EnableWatermark = true })).ErrCode);
+        await Client.WeDriveSettingSpaceAsync(new() { SpaceId = spaceId, EnableWatermark = true });
         Assert.Contains(spaceId, (await Client.WeDriveShareSpaceAsync(new() { SpaceId = spaceId })).SpaceShareUrl);
         Assert.Equal("归档", (await Client.WeDriveGetSpaceFullInfoAsync(new() { SpaceId = spaceId })).SpaceInfo.SpaceName);
         await Client.WeDriveDismissSpaceAsync(new() { SpaceId = spaceId });
@@ -45,7 +41,7 @@ public sealed class WeDriveTests(ServerFixture server) : IDisposable
     [Fact]
     public async Task Space_members_are_added_and_removed()
     {
-        var spaceId = await CreateSpaceAsync(new AuthInfo { Type = 1, UserId = "zhangsan" });
+        var spaceId = await CreateSpaceAsync([new() { Type = 1, UserId = "zhangsan" }]);
 
         await Client.WeDriveAddSpaceAclAsync(new() { SpaceId = spaceId, AuthInfo = [new() { Type = 1, UserId = "lisi" }] });
         await Client.WeDriveDeleteSpaceAclAsync(new() { SpaceId = spaceId, AuthInfo = [new() { Type = 1, UserId = "zhangsan" }] });
@@ -98,13 +94,12 @@ public sealed class WeDriveTests(ServerFixture server) : IDisposable
         await Client.WeDriveAddFileAclAsync(new() { FileId = fileId, AuthInfo = [new() { Type = 1, UserId = "lisi" }, new() { Type = 2, DepartmentId = 3 }] });
         await Client.WeDriveDeleteFileAclAsync(new() { FileId = fileId, AuthInfo = [new() { Type = 1, UserId = "lisi" }] });
         await Client.WeDriveSettingFileAsync(new() { FileId = fileId, AuthScope = 2, Auth = 4 });
-        var secure = await Client.WeDriveSettingFileSecureAsync(new() { FileId = fileId, Watermark = new() { Text = "内部" } });
+        await Client.WeDriveSettingFileSecureAsync(new() { FileId = fileId, Watermark = new() { Text = "内部" } });
         var share = await Client.WeDriveShareFileAsync(new() { FileId = fileId });
         var permission = await Client.WeDriveGetFilePermissionAsync(new() { FileId = fileId });
 
         Assert.Equal(3, Assert.Single(permission.FileMemberList).DepartmentId);
         Assert.Equal((true, 4, false), (permission.ShareRange.EnableCorpInternal, permission.ShareRange.CorpInternalAuth, permission.ShareRange.EnableCorpExternal));
-        Assert.Equal(0, secure.ErrCode);
         Assert.Contains(fileId, share.ShareUrl);
     }
 

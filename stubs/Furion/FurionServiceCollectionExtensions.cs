@@ -45,25 +45,23 @@ public static class FurionServiceCollectionExtensions
         return services;
     }
 
+    // The assemblies in the application's folder that reference this one.
     private static IEnumerable<Assembly> ApplicationAssemblies()
     {
         var self = typeof(AppStartup).Assembly.GetName().Name;
-        foreach (var path in Directory.GetFiles(AppContext.BaseDirectory, "*.dll"))
-        {
-            Assembly assembly;
-            try
-            {
-                assembly = Assembly.Load(AssemblyName.GetAssemblyName(path));
-            }
-            catch (Exception)
-            {
-                continue;
-            }
+        return Directory.GetFiles(AppContext.BaseDirectory, "*.dll").Select(Load).OfType<Assembly>()
+            .Where(assembly => assembly.GetReferencedAssemblies().Any(reference => reference.Name == self));
+    }
 
-            if (assembly.GetReferencedAssemblies().Any(reference => reference.Name == self))
-            {
-                yield return assembly;
-            }
+    private static Assembly? Load(string path)
+    {
+        try
+        {
+            return Assembly.Load(AssemblyName.GetAssemblyName(path));
+        }
+        catch (Exception)
+        {
+            return null;
         }
     }
 }

@@ -72,10 +72,8 @@ public static class WeDriveEndpoints
         })));
         drive.MapPost("/space_info", (SpaceInfoRequest request) => InSpace(request.SpaceId, space => new SpaceInfoResponse { SpaceInfo = space }));
         drive.MapPost("/new_space_info", (SpaceInfoRequest request) => InSpace(request.SpaceId, space => new SpaceFullInfoResponse { SpaceInfo = space }));
-        drive.MapPost("/space_acl_add", (AddSpaceAclRequest request) => InSpace(request.SpaceId, space =>
-            Required("auth_info", request.AuthInfo) ?? Done(() => Acl(space.AuthList.AuthInfo, request.AuthInfo, true))));
-        drive.MapPost("/space_acl_del", (DeleteSpaceAclRequest request) => InSpace(request.SpaceId, space =>
-            Required("auth_info", request.AuthInfo) ?? Done(() => Acl(space.AuthList.AuthInfo, request.AuthInfo, false))));
+        drive.MapPost("/space_acl_add", (AddSpaceAclRequest request) => InSpace(request.SpaceId, space => Acl(space.AuthList.AuthInfo, request.AuthInfo, true)));
+        drive.MapPost("/space_acl_del", (DeleteSpaceAclRequest request) => InSpace(request.SpaceId, space => Acl(space.AuthList.AuthInfo, request.AuthInfo, false)));
         drive.MapPost("/space_setting", (SettingSpaceRequest request) => InSpace(request.SpaceId, space => Done(() => spaceSettings[space.SpaceId] = request)));
         drive.MapPost("/space_share", (ShareSpaceRequest request, HttpRequest http) => InSpace(request.SpaceId, space =>
             new ShareSpaceResponse { SpaceShareUrl = Url(http, $"/wedrive/share/{space.SpaceId}") }));
@@ -152,15 +150,14 @@ public static class WeDriveEndpoints
             Required("new_name", request.NewName) ?? Done(() => file.FileName = request.NewName, new RenameFileResponse { File = file })));
         drive.MapPost("/file_move", (MoveFileRequest request) =>
         {
-            var spaceId = files.GetValueOrDefault(request.FatherId)?.SpaceId ?? request.FatherId;
-            if ((Required("fileid", request.FileId) ?? (spaces.ContainsKey(spaceId) ? Parent(spaceId, request.FatherId) : Unknown("fatherid"))
-                ?? (request.FileId.All(files.ContainsKey) ? null : Unknown("fileid"))) is { } error)
+            if ((Required("fileid", request.FileId) ?? (request.FileId.All(files.ContainsKey) ? null : Unknown("fileid"))
+                ?? Parent(files[request.FileId[0]].SpaceId, request.FatherId)) is { } error)
             {
                 return error;
             }
 
             var moved = request.FileId.Select(id => files[id]).ToList();
-            moved.ForEach(file => (file.SpaceId, file.FatherId) = (spaceId, request.FatherId));
+            moved.ForEach(file => file.FatherId = request.FatherId);
             return new MoveFileResponse { FileList = new() { Item = moved } };
         });
         drive.MapPost("/file_delete", (DeleteFileRequest request) =>
@@ -168,10 +165,8 @@ public static class WeDriveEndpoints
                 ? Done(() => request.FileId.ForEach(id => files.Remove(id))) : Unknown("fileid")));
         drive.MapPost("/file_info", (FileInfoRequest request) => InFile(request.FileId, file => new FileInfoResponse { FileInfo = file }));
 
-        drive.MapPost("/file_acl_add", (AddFileAclRequest request) => InFile(request.FileId, file =>
-            Required("auth_info", request.AuthInfo) ?? Done(() => Acl(permissions[file.FileId].FileMemberList, request.AuthInfo, true))));
-        drive.MapPost("/file_acl_del", (DeleteFileAclRequest request) => InFile(request.FileId, file =>
-            Required("auth_info", request.AuthInfo) ?? Done(() => Acl(permissions[file.FileId].FileMemberList, request.AuthInfo, false))));
+        drive.MapPost("/file_acl_add", (AddFileAclRequest request) => InFile(request.FileId, file => Acl(permissions[file.FileId].FileMemberList, request.AuthInfo, true)));
+        drive.MapPost("/file_acl_del", (DeleteFileAclRequest request) => InFile(request.FileId, file => Acl(permissions[file.FileId].FileMemberList, request.AuthInfo, false)));
         // auth_scope 1 shares with the named members only, 2 inside the corp, 3 outside it too.
         drive.MapPost("/file_setting", (SettingFileRequest request) => InFile(request.FileId, file =>
             request.AuthScope is < 1 or > 3 ? ServerState.Error(40058, "auth_scope must be 1, 2 or 3") : Done(() =>
@@ -196,13 +191,20 @@ public static class WeDriveEndpoints
     }
 
     // Adds the given members, replacing an entry for the same member, or removes them.
-    private static void Acl(List<AuthInfo> members, List<AuthInfo> change, bool add)
+    private static DefaultResponse Acl(List<AuthInfo> members, List<AuthInfo> change, bool add)
     {
+        if (change.Count == 0)
+        {
+            return ServerState.Error(40058, "auth_info required");
+        }
+
         members.RemoveAll(member => change.Any(other =>
             other.Type == member.Type && other.UserId == member.UserId && other.DepartmentId == member.DepartmentId));
         if (add)
         {
             members.AddRange(change);
         }
+
+        return new DefaultResponse();
     }
 }

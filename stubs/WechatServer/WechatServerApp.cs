@@ -1,10 +1,7 @@
-/*
- * Stand-in for the WeChat Work server, which can't be reached here: a minimal-API program that
- * answers the token, agent and WeDrive calls from what its settings hold of one corp and one suite,
- * keeping its state in memory. Each call checks what it is given and answers a non-zero
- * errcode with an errmsg when something is wrong.
- */
-using System.Text.Json.Serialization;
+// Stand-in for the WeChat Work server, which can't be reached here: answers the token,
+// authorization, agent and WeDrive calls from what its settings hold of one corp and one suite,
+// keeping its state in memory, with a non-zero errcode and an errmsg when what it is given is wrong.
+using System.Collections.Concurrent;
 using RenneVik.Wechat.Auth.Request;
 using RenneVik.Wechat.Auth.Response;
 using RenneVik.Wechat.Response;
@@ -18,8 +15,6 @@ public static class WechatServerApp
     public static WebApplication Create(string[] args)
     {
         var builder = WebApplication.CreateBuilder(new WebApplicationOptions { Args = args, ContentRootPath = AppContext.BaseDirectory });
-        builder.Services.ConfigureHttpJsonOptions(options =>
-            options.SerializerOptions.DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull);
         var config = builder.Configuration;
         var state = new ServerState(config);
         builder.Services.AddSingleton(state);
@@ -51,6 +46,45 @@ public static class WechatServerApp
                 ExpiresIn = state.ExpiresIn,
                 PermanentCode = state.Issue("permanent", true),
                 AuthCorpInfo = corp()
+            });
+
+        var sessions = new Dictionary<string, SessionInfo>();
+        suite.MapGet("/get_pre_auth_code", () => new PreAuthCodeResponse { PreAuthCode = state.Issue("pre_auth"), ExpiresIn = state.ExpiresIn });
+        suite.MapPost("/set_session_info", (SetSessionInfoRequest request) =>
+        {
+            if (!state.IsValid("pre_auth", request.PreAuthCode))
+            {
+                return ServerState.Error(40084, "invalid pre_auth_code");
+            }
+
+            sessions[request.PreAuthCode] = request.SessionInfo;
+            return new DefaultResponse();
+        });
+        suite.MapPost("/v2/get_auth_info", (CorpTokenRequest request) =>
+            request.AuthCorpId != config["CorpId"] || !state.IsValid("permanent", request.PermanentCode)
+                ? ServerState.Error(40084, "invalid auth_corpid or permanent_code")
+                : new AuthInfoResponse { AuthCorpInfo = corp() });
+
+        app.MapPost("/cgi-bin/service/get_provider_token", (ProviderTokenRequest request) =>
+            request.CorpId != config["CorpId"] || request.ProviderSecret != config["ProviderSecret"]
+                ? ServerState.Error(40089, "invalid corpid or provider_secret")
+                : new ProviderTokenResponse { ProviderAccessToken = state.Issue("provider"), ExpiresIn = state.ExpiresIn });
+
+        var provider = Guarded("/cgi-bin/service", "provider", "provider_access_token");
+        var openCorpIds = new ConcurrentDictionary<string, string>();
+        provider.MapPost("/corpid_to_opencorpid", (CorpIdToOpenCorpIdRequest request) =>
+            string.IsNullOrEmpty(request.CorpId) ? ServerState.Error(40058, "corpid required")
+            : new CorpIdToOpenCorpIdResponse { OpenCorpId = openCorpIds.GetOrAdd(request.CorpId, _ => "wo" + Guid.NewGuid().ToString("N")) });
+        provider.MapPost("/get_customized_auth_url", (CustomizedAuthUrlRequest request, HttpRequest http) =>
+            request.TemplateId.Count == 0 || request.TemplateId.Any(string.IsNullOrEmpty) ? ServerState.Error(40058, "templateid required")
+            : new CustomizedAuthUrlResponse
+            {
+                QrCodeUrl = $"{http.Scheme}://{http.Host}/customized_auth" + QueryString.Create(new Dictionary<string, string?>
+                {
+                    ["templateid"] = string.Join(",", request.TemplateId),
+                    ["state"] = request.State
+                }),
+                ExpiresIn = 600
             });
 
         var agent = Guarded("/cgi-bin/agent", "access", "access_token");

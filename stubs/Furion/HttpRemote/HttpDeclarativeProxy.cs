@@ -25,27 +25,25 @@ public class HttpDeclarativeProxy : DispatchProxy
 
     private IServiceProvider _services = null!;
 
-    private Type _interface = null!;
-
     /// <summary>创建接口代理。</summary>
     public static object Create(Type interfaceType, IServiceProvider services)
     {
         var proxy = (HttpDeclarativeProxy)Create(interfaceType, typeof(HttpDeclarativeProxy));
         proxy._services = services;
-        proxy._interface = interfaceType;
         return proxy;
     }
 
     /// <inheritdoc />
     protected override object? Invoke(MethodInfo? method, object?[]? args)
     {
-        var request = method!.GetCustomAttribute<HttpRequestAttribute>()!;
+        ArgumentNullException.ThrowIfNull(method);
+        var request = method.GetCustomAttribute<HttpRequestAttribute>()!;
         var baseAddress = _services.GetRequiredService<IConfiguration>()[BASE_ADDRESS_KEY]
-            ?? _interface.GetCustomAttribute<BaseAddressAttribute>()!.Address;
+            ?? method.DeclaringType!.GetCustomAttribute<BaseAddressAttribute>()!.Address;
         var query = new Dictionary<string, object?>();
         object? body = null;
         var cancellationToken = CancellationToken.None;
-        foreach (var (parameter, value) in method!.GetParameters().Zip(args!))
+        foreach (var (parameter, value) in method.GetParameters().Zip(args!))
         {
             if (value is CancellationToken token)
             {
@@ -73,7 +71,7 @@ public class HttpDeclarativeProxy : DispatchProxy
         }
 
         var clientName = (method.GetCustomAttribute<HttpClientNameAttribute>()
-            ?? _interface.GetCustomAttribute<HttpClientNameAttribute>())?.Name ?? Options.DefaultName;
+            ?? method.DeclaringType!.GetCustomAttribute<HttpClientNameAttribute>())?.Name ?? Options.DefaultName;
         var client = _services.GetRequiredService<IHttpClientFactory>().CreateClient(clientName);
         return SendMethod.MakeGenericMethod(method.ReturnType.GetGenericArguments()[0])
             .Invoke(null, [client, message, cancellationToken]);
