@@ -1,6 +1,4 @@
-/*
- * Stand-in for the WeChat Work server: the tokens and codes it issued, kept in memory.
- */
+// Stand-in for the WeChat Work server: the tokens and codes it issued, kept in memory.
 using System.Collections.Concurrent;
 using RenneVik.Wechat.Response;
 
