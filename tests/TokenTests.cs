@@ -51,7 +51,7 @@ public class TokenTests(ServerFixture server)
     [InlineData(300, 300)]
     public async Task A_token_is_cached_for_expires_in_less_300_seconds_and_unshortened_at_300_or_less(int expiresIn, int cachedFor)
     {
-        using var provider = server.Build("Internal");
+        var provider = server.Shared;
         var cache = new RecordingCache();
         var options = provider.GetRequiredService<IConfiguration>().GetSection("WechatWork").Get<WechatWorkOptions>()!;
         server.App.Configuration["ExpiresIn"] = expiresIn.ToString();
