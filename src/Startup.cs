@@ -14,7 +14,7 @@ public class Startup : AppStartup
         services.AddTransient<AuthHandler>();
 
         // 注册 HTTP 客户端并绑定处理器
-        services.AddHttpClient("WechatWorkApi")
+        services.AddHttpClient(Constant.HTTP_CLIENT_NAME_WECHAT_WORK)
             .ConfigurePrimaryHttpMessageHandler(() => new HttpClientHandler()
             {
                 AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate

@@ -8,8 +8,8 @@ namespace RenneVik.Wechat.Client.Api;
 /// <summary>
 /// 微信企业文档API接口
 /// </summary>
-[BaseAddress("https://qyapi.weixin.qq.com")]
-[HttpClientName("WechatWorkApi")]
+[BaseAddress(Constant.BASE_ADDRESS)]
+[HttpClientName(Constant.HTTP_CLIENT_NAME_WECHAT_WORK)]
 public interface IWeDriveApi : IHttpDeclarative
 {
     #region 空间管理
