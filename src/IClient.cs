@@ -1,3 +1,5 @@
+using Microsoft.Extensions.Logging;
+
 namespace RenneVik.Client;
 
 /// <summary>客户端基础接口。</summary>
@@ -7,5 +9,5 @@ public interface IClient
     IServiceProvider ServiceProvider { get; }
 
     /// <summary>日志记录器。</summary>
-    Microsoft.Extensions.Logging.ILogger Logger { get; }
+    ILogger Logger { get; }
 }

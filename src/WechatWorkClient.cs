@@ -6,6 +6,7 @@
  * failed responses therefore reach the caller exactly as the API layer produces them. It is
  * registered as transient, so each resolution yields a fresh instance.
  */
+using Microsoft.Extensions.Logging;
 using RenneVik.Client;
 using RenneVik.Wechat.Auth.Response;
 using RenneVik.Wechat.Client.Api;
@@ -30,13 +31,13 @@ public class WechatWorkClient : IWechatWorkClient, ITransient
     private readonly IServiceProvider _provider;
 
     /// <inheritdoc/>
-    public Microsoft.Extensions.Logging.ILogger Logger => _logger;
+    public ILogger Logger => _logger;
 
     /// <summary>
     /// Resolved once in the constructor with the WechatWorkClient category and exposed read-only
     /// through Logger.
     /// </summary>
-    private readonly Microsoft.Extensions.Logging.ILogger _logger;
+    private readonly ILogger _logger;
 
     /// <summary>
     /// 构造函数。
@@ -48,7 +49,7 @@ public class WechatWorkClient : IWechatWorkClient, ITransient
         _provider = provider ?? throw new ArgumentNullException(nameof(provider));
         // GetRequiredService throws if logging is not registered, so construction fails early in
         // that case.
-        _logger = provider.GetRequiredService<Microsoft.Extensions.Logging.ILogger<WechatWorkClient>>();
+        _logger = provider.GetRequiredService<ILogger<WechatWorkClient>>();
     }
 
     #region IAuthApi 模块

@@ -22,7 +22,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/space_create")]
     Task<CreateSpaceResponse> CreateSpaceAsync(
-        WeDrive.Request.CreateSpaceRequest request,
+        CreateSpaceRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -33,7 +33,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/space_rename")]
     Task<DefaultResponse> RenameSpaceAsync(
-        WeDrive.Request.RenameSpaceRequest request,
+        RenameSpaceRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -44,7 +44,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/space_dismiss")]
     Task<DefaultResponse> DismissSpaceAsync(
-        WeDrive.Request.DismissSpaceRequest request,
+        DismissSpaceRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -55,7 +55,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/space_info")]
     Task<SpaceInfoResponse> GetSpaceInfoAsync(
-        WeDrive.Request.SpaceInfoRequest request,
+        SpaceInfoRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -66,7 +66,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/space_acl_add")]
     Task<DefaultResponse> AddSpaceAclAsync(
-        WeDrive.Request.AddSpaceAclRequest request,
+        AddSpaceAclRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -77,7 +77,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/space_acl_del")]
     Task<DefaultResponse> DeleteSpaceAclAsync(
-        WeDrive.Request.DeleteSpaceAclRequest request,
+        DeleteSpaceAclRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -88,7 +88,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/space_setting")]
     Task<DefaultResponse> SettingSpaceAsync(
-        WeDrive.Request.SettingSpaceRequest request,
+        SettingSpaceRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -99,7 +99,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/space_share")]
     Task<ShareSpaceResponse> ShareSpaceAsync(
-        WeDrive.Request.ShareSpaceRequest request,
+        ShareSpaceRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -110,7 +110,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/new_space_info")]
     Task<SpaceFullInfoResponse> GetSpaceFullInfoAsync(
-        WeDrive.Request.SpaceInfoRequest request,
+        SpaceInfoRequest request,
         CancellationToken cancellationToken = default);
 
     #endregion 空间管理
@@ -125,7 +125,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/file_list")]
     Task<FileListResponse> GetFileListAsync(
-        WeDrive.Request.FileListRequest request,
+        FileListRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -136,7 +136,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/file_upload")]
     Task<UploadFileResponse> UploadFileAsync(
-        WeDrive.Request.UploadFileRequest request,
+        UploadFileRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -147,7 +147,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/file_upload_init")]
     Task<UploadFileInitResponse> UploadFileInitAsync(
-        WeDrive.Request.UploadFileInitRequest request,
+        UploadFileInitRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -158,7 +158,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/file_upload_part")]
     Task<DefaultResponse> UploadFilePartAsync(
-        WeDrive.Request.UploadFilePartRequest request,
+        UploadFilePartRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -169,7 +169,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/file_upload_finish")]
     Task<UploadFileResponse> UploadFileFinishAsync(
-        WeDrive.Request.UploadFileFinishRequest request,
+        UploadFileFinishRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -180,7 +180,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/file_download")]
     Task<DownloadFileResponse> DownloadFileAsync(
-        WeDrive.Request.DownloadFileRequest request,
+        DownloadFileRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -191,7 +191,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/file_create")]
     Task<CreateFileResponse> CreateFileAsync(
-        WeDrive.Request.CreateFileRequest request,
+        CreateFileRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -202,7 +202,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/file_rename")]
     Task<RenameFileResponse> RenameFileAsync(
-        WeDrive.Request.RenameFileRequest request,
+        RenameFileRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -213,7 +213,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/file_move")]
     Task<MoveFileResponse> MoveFileAsync(
-        WeDrive.Request.MoveFileRequest request,
+        MoveFileRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -224,7 +224,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/file_delete")]
     Task<DefaultResponse> DeleteFileAsync(
-        WeDrive.Request.DeleteFileRequest request,
+        DeleteFileRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -235,7 +235,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/file_info")]
     Task<FileInfoResponse> GetFileInfoAsync(
-        WeDrive.Request.FileInfoRequest request,
+        FileInfoRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -246,7 +246,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/file_acl_add")]
     Task<DefaultResponse> AddFileAclAsync(
-        WeDrive.Request.AddFileAclRequest request,
+        AddFileAclRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -257,7 +257,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/file_acl_del")]
     Task<DefaultResponse> DeleteFileAclAsync(
-        WeDrive.Request.DeleteFileAclRequest request,
+        DeleteFileAclRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -268,7 +268,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/file_setting")]
     Task<DefaultResponse> SettingFileAsync(
-        WeDrive.Request.SettingFileRequest request,
+        SettingFileRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -279,7 +279,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/file_share")]
     Task<ShareFileResponse> ShareFileAsync(
-        WeDrive.Request.ShareFileRequest request,
+        ShareFileRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -290,7 +290,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/get_file_permission")]
     Task<FilePermissionResponse> GetFilePermissionAsync(
-        WeDrive.Request.FilePermissionRequest request,
+        FilePermissionRequest request,
         CancellationToken cancellationToken = default);
 
     /// <summary>
@@ -301,7 +301,7 @@ public interface IWeDriveApi : IHttpDeclarative
     /// <returns></returns>
     [Post("/cgi-bin/wedrive/file_secure_setting")]
     Task<DefaultResponse> SettingFileSecureAsync(
-        WeDrive.Request.SettingFileSecureRequest request,
+        SettingFileSecureRequest request,
         CancellationToken cancellationToken = default);
 
     #endregion 文件管理
